@@ -53,14 +53,15 @@ public class CacheTests
     }
 
     [Fact]
-    public void FullAtSizeLessOneAndOverflowAtSize()
+    public void FullAndOverflowAtSize()
     {
         var cache = new Cache(4);
         cache += new byte[] { 1, 2, 3 };
-        Assert.True(cache.Full);
+        Assert.False(cache.Full);
         Assert.False(cache.Overflow);
         Assert.Equal(1, cache.Available);
         cache += new byte[] { 4 };
+        Assert.True(cache.Full);
         Assert.True(cache.Overflow);
     }
 }

@@ -46,12 +46,14 @@ public class LoggerTests
         try
         {
             Logger.Info(this, id + new string('x', 512000));
+            Assert.Contains(id, File.ReadAllText(Path.ChangeExtension(path, ".~log")));
+            Assert.DoesNotContain(id, File.ReadAllText(path));
+            // Threads logging across several rotations must not throw.
+            Parallel.For(0, 4, _ => { for (int i = 0; i < 40; i++) Logger.Info(this, new string('x', 30000)); });
         }
         finally
         {
             Console.SetOut(console);
         }
-        Assert.Contains(id, File.ReadAllText(Path.ChangeExtension(path, ".~log")));
-        Assert.DoesNotContain(id, File.ReadAllText(path));
     }
 }

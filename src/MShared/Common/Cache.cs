@@ -36,7 +36,7 @@ namespace MShared.Common
         /// <summary>
         /// 是否已满
         /// </summary>
-        public bool Full => pos >= size - 1;
+        public bool Full => pos >= size;
         /// <summary>
         /// 是否已溢出
         /// </summary>

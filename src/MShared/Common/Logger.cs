@@ -35,7 +35,7 @@ namespace MShared.Common
 
         public static string Read(int limit = 200)
         {
-            using FileStream fs = File.Open(path, FileMode.Open, FileAccess.Read, FileShare.Read);
+            using FileStream fs = File.Open(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
             using StreamReader sr = new StreamReader(fs);
             StringBuilder sb = new StringBuilder(1024 * 8);
             // Lines are split on '\n' and trimmed, so "\r" and blank lines from the "\r\n\r\n"
@@ -81,18 +81,22 @@ namespace MShared.Common
             Append($"{timeStr} {pre}: {msg}\r\n");
         }
 
+        static readonly object locker = new(); //线程锁对象
         // 文件输出
         private static void Append(string msg)
         {
-            if (!File.Exists(path))
+            lock (locker)
             {
-                using FileStream fs = File.Create(path);
-                fs.Close();
+                if (!File.Exists(path))
+                {
+                    using FileStream fs = File.Create(path);
+                    fs.Close();
+                }
+                SafeWriteAsync(msg);
+                // Rotation is checked after every write. Once the file passes 512000 bytes it moves to
+                // the ".~log" backup and an empty log is created.
+                BackupAndDeleteWhenOversize(512000);
             }
-            SafeWriteAsync(msg);
-            // Rotation is checked after every write. Once the file passes 512000 bytes it moves to
-            // the ".~log" backup and an empty log is created.
-            BackupAndDeleteWhenOversize(512000);
         }
 
         private static void SafeWriteAsync(string msg)
