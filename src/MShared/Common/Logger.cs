@@ -38,8 +38,8 @@ namespace MShared.Common
             using FileStream fs = File.Open(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
             using StreamReader sr = new StreamReader(fs);
             StringBuilder sb = new StringBuilder(1024 * 8);
-            // Lines are split on '\n' and trimmed, so "\r" and blank lines from the "\r\n\r\n"
-            // endings stay in the count of the last limit lines.
+            // Lines are split on '\n' and trimmed, so the empty piece after the last "\r\n"
+            // ending stays in the count of the last limit lines.
             sr.ReadToEnd().Split('\n').ToList().TakeLast(limit).ToList().ForEach(s => sb.AppendLine(s.Trim()));
             sr.Close();
             fs.Close();
@@ -92,14 +92,14 @@ namespace MShared.Common
                     using FileStream fs = File.Create(path);
                     fs.Close();
                 }
-                SafeWriteAsync(msg);
+                SafeWrite(msg);
                 // Rotation is checked after every write. Once the file passes 512000 bytes it moves to
                 // the ".~log" backup and an empty log is created.
                 BackupAndDeleteWhenOversize(512000);
             }
         }
 
-        private static void SafeWriteAsync(string msg)
+        private static void SafeWrite(string msg)
         {
             using FileStream fs = File.Open(path, FileMode.Append, FileAccess.Write, FileShare.ReadWrite);
             using StreamWriter sw = new StreamWriter(fs);
