@@ -1,4 +1,3 @@
-using MShared.Common;
 using System;
 
 namespace MShared.Common
@@ -153,7 +152,7 @@ namespace MShared.Common
                         return true;
                     }
                     else
-                        throw new OverflowException($"length+buffer.pos");
+                        throw new OverflowException("length+buffer.pos");
                 }
                 else
                     throw new ArgumentOutOfRangeException(index < 0 ? "index" : "length");
