@@ -6,7 +6,7 @@ namespace MStation.Entities;
 /// print. Because it is a value type, a copy taken from a list or dictionary is independent, and
 /// setting a property on that copy leaves the stored entry unchanged.
 /// </summary>
-public record struct DictionaryV : IEquatable<DictionaryV>
+public record struct DictionaryV
 {
     /// <summary>
     /// Non-nullable, so a default instance has id 0 and parent_id 0; code that walks parent links

@@ -5,7 +5,7 @@ namespace MStation.Entities;
 /// so two rows for the same id differ if any text differs. Changing a property on a copy does not
 /// change the original.
 /// </summary>
-public record struct EthernetDevice : IEquatable<EthernetDevice>
+public record struct EthernetDevice
 {
     private int _id;
     private string? _name;

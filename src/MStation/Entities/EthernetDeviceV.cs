@@ -5,7 +5,7 @@ namespace MStation.Entities;
 /// Equality covers all fourteen fields, so the same device viewed with a renamed type compares
 /// unequal.
 /// </summary>
-public record struct EthernetDeviceV : IEquatable<EthernetDeviceV>
+public record struct EthernetDeviceV
 {
     private int _id;
     private string? _name;
